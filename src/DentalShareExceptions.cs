@@ -5,9 +5,13 @@ using DentalShareServiceInterface;
 
 namespace DentalShareConnector
 {
+	/// <summary>
+	/// Base of the DentalShare exception hierarchy. All DentalShare exceptions are descendants of this exception.
+	/// </summary>
 	public class DentalShareException : System.Exception
 	{
 		/// <summary>
+		/// Detailed information about the exception, including exception details, call stack, and so on.
 		/// Stays null when only a message is given; otherwise it is set by the caller or taken from
 		/// the inner exception.
 		/// </summary>
@@ -17,12 +21,19 @@ namespace DentalShareConnector
 		{
 		}
 
+		/// <summary>
+		/// Details is stored exactly as passed, including null.
+		/// </summary>
 		public DentalShareException(string message, string details) : base(message)
 		{
 			Details = details;
 		}
 
-		public DentalShareException(System.Exception innerException) : base(innerException.Message, innerException)
+		/// <summary>
+		/// A null inner exception gives a null message and leaves Details null; otherwise Details
+		/// holds the full ToString text, including type and call stack.
+		/// </summary>
+		public DentalShareException(System.Exception innerException) : base(innerException != null ? innerException.Message : null, innerException)
 		{
 			if (innerException != null)
             {
@@ -38,6 +49,10 @@ namespace DentalShareConnector
 			}
 		}
 
+		/// <summary>
+		/// Details is taken as given here and is not derived from innerException, so it may differ
+		/// from the inner exception's text.
+		/// </summary>
 		public DentalShareException(string message, string details, System.Exception innerException) : base(message, innerException)
 		{
 			Details = details;
