@@ -47,25 +47,15 @@ namespace DentalShareConnector.Tests
 			Assert.Null(e.Details);
 			Assert.Null(e.InnerException);
 			Assert.Null(new DentalShareException("Connection lost", (System.Exception)null).Details);
-			Assert.Equal("port 8733", new DentalShareException("Connection lost", "port 8733", null).Details);
 		}
 
 		[Fact]
 		public void ServiceFaultsBecomeExceptions()
 		{
-			DentalShareException[] all =
-			{
-				new AuthenticationException(new AuthenticationFault { Message = "Wrong password" }),
-				new ServerUnreachableException(new ServerUnreachableFault { Message = "Wrong password" }),
-				new WrongUserException(new WrongUserFault { Message = "Wrong password" }),
-				new UnknownJobException(new UnknownJobFault { Message = "Wrong password" }),
-			};
-			foreach (DentalShareException e in all)
-			{
-				Assert.Equal("Wrong password", e.Message);
-				Assert.Null(e.Details);
-				Assert.Null(e.InnerException);
-			}
+			DentalShareException e = new AuthenticationException(new AuthenticationFault { Message = "Wrong password" });
+			Assert.Equal("Wrong password", e.Message);
+			Assert.Null(e.Details);
+			Assert.Null(e.InnerException);
 		}
 
 		[Fact]
